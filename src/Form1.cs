@@ -806,7 +806,7 @@ namespace ObneTra
             Timer1.Stop();
             Label1.Text = ComboBox1.Text;
             string[] sp = Label1.Text.Split(':');
-            int time = checked(Conversions.ToInteger(sp[0]) * 60);
+            int time = checked(Conversions.ToInteger(sp[0]) * 60 + (sp.Length > 1 ? (int)Math.Round(Conversion.Val(sp[1])) : 0));
             intSec = time;
             if (Operators.CompareString(Button7.Text, "暗くする", false) == 0)
                 Label1.ForeColor = Color.White;
@@ -836,9 +836,12 @@ namespace ObneTra
                         Timer1.Stop();
                         Label1.Text = ComboBox1.Text;
                         string[] sp = Label1.Text.Split(':');
-                        int time = checked(Conversions.ToInteger(sp[0]) * 60);
+                        int time = checked(Conversions.ToInteger(sp[0]) * 60 + (sp.Length > 1 ? (int)Math.Round(Conversion.Val(sp[1])) : 0));
                         intSec = time;
-                        Label1.ForeColor = Color.White;
+                        if (Operators.CompareString(Button7.Text, "暗くする", false) == 0)
+                            Label1.ForeColor = Color.White;
+                        else
+                            Label1.ForeColor = Color.FromArgb(32, 32, 32);
                         break;
                     }
 
