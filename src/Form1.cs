@@ -747,8 +747,7 @@ namespace ObneTra
         {
             Label1.Text = ComboBox1.Text;
             string[] sp = Label1.Text.Split(':');
-            int time = checked(Conversions.ToInteger(sp[0]) * 60);
-            intSec = time;
+            intSec = checked(Conversions.ToInteger(sp[0]) * 60);
             restyle();
             if (Operators.CompareString(Button7.Text, "暗くする", false) == 0)
                 Label1.ForeColor = Color.White;
@@ -757,7 +756,6 @@ namespace ObneTra
 
         private void Form1_Resize(object sender, EventArgs e)
         {
-            Control thisForm = (Control)sender;
             restyle();
         }
 
@@ -769,12 +767,10 @@ namespace ObneTra
             double label1_x = Label1.Width / 2d;
             double label1_y = Label1.Height / 2d;
             double groupbox_x = GroupBox1.Width / 2d;
-            double groupbox_y = GroupBox1.Height / 2d;
             x = form_x - label1_x;
             y = form_y - label1_y;
             Label1.Location = new Point((int)Math.Round(x), (int)Math.Round(y));
             x = form_x - groupbox_x;
-            y = form_y - groupbox_y;
             GroupBox1.Location = new Point((int)Math.Round(x), 10);
         }
 
@@ -806,8 +802,7 @@ namespace ObneTra
             Timer1.Stop();
             Label1.Text = ComboBox1.Text;
             string[] sp = Label1.Text.Split(':');
-            int time = checked(Conversions.ToInteger(sp[0]) * 60 + (sp.Length > 1 ? (int)Math.Round(Conversion.Val(sp[1])) : 0));
-            intSec = time;
+            intSec = checked(Conversions.ToInteger(sp[0]) * 60 + (sp.Length > 1 ? (int)Math.Round(Conversion.Val(sp[1])) : 0));
             if (Operators.CompareString(Button7.Text, "暗くする", false) == 0)
                 Label1.ForeColor = Color.White;
             else
@@ -836,8 +831,7 @@ namespace ObneTra
                         Timer1.Stop();
                         Label1.Text = ComboBox1.Text;
                         string[] sp = Label1.Text.Split(':');
-                        int time = checked(Conversions.ToInteger(sp[0]) * 60 + (sp.Length > 1 ? (int)Math.Round(Conversion.Val(sp[1])) : 0));
-                        intSec = time;
+                        intSec = checked(Conversions.ToInteger(sp[0]) * 60 + (sp.Length > 1 ? (int)Math.Round(Conversion.Val(sp[1])) : 0));
                         if (Operators.CompareString(Button7.Text, "暗くする", false) == 0)
                             Label1.ForeColor = Color.White;
                         else
@@ -855,20 +849,17 @@ namespace ObneTra
 
         public void PlaySound()
         {
-            var snd = ObneTra.My.Resources.Resources.Bell;
-            ObneTra.My.MyProject.Computer.Audio.Play(snd, AudioPlayMode.Background);
+            My.MyProject.Computer.Audio.Play(My.Resources.Resources.Bell, AudioPlayMode.Background);
         }
 
         public void PlaySound2()
         {
-            var snd = ObneTra.My.Resources.Resources.Bell2;
-            ObneTra.My.MyProject.Computer.Audio.Play(snd, AudioPlayMode.Background);
+            My.MyProject.Computer.Audio.Play(My.Resources.Resources.Bell2, AudioPlayMode.Background);
         }
 
         public void PlaySound3()
         {
-            var snd = ObneTra.My.Resources.Resources.Bell3;
-            ObneTra.My.MyProject.Computer.Audio.Play(snd, AudioPlayMode.Background);
+            My.MyProject.Computer.Audio.Play(My.Resources.Resources.Bell3, AudioPlayMode.Background);
         }
 
         private void Timer1_Tick(object sender, EventArgs e)
