@@ -749,7 +749,7 @@ namespace ObneTra
             string[] sp = Label1.Text.Split(':');
             intSec = checked(Conversions.ToInteger(sp[0]) * 60);
             restyle();
-            if (Operators.CompareString(Button7.Text, "暗くする", false) == 0)
+            if (Button7.Text == "暗くする")
                 Label1.ForeColor = Color.White;
             this.KeyPreview = true;
         }
@@ -803,7 +803,7 @@ namespace ObneTra
             Label1.Text = ComboBox1.Text;
             string[] sp = Label1.Text.Split(':');
             intSec = checked(Conversions.ToInteger(sp[0]) * 60 + (sp.Length > 1 ? (int)Math.Round(Conversion.Val(sp[1])) : 0));
-            if (Operators.CompareString(Button7.Text, "暗くする", false) == 0)
+            if (Button7.Text == "暗くする")
                 Label1.ForeColor = Color.White;
             else
                 Label1.ForeColor = Color.FromArgb(32, 32, 32);
@@ -832,7 +832,7 @@ namespace ObneTra
                         Label1.Text = ComboBox1.Text;
                         string[] sp = Label1.Text.Split(':');
                         intSec = checked(Conversions.ToInteger(sp[0]) * 60 + (sp.Length > 1 ? (int)Math.Round(Conversion.Val(sp[1])) : 0));
-                        if (Operators.CompareString(Button7.Text, "暗くする", false) == 0)
+                        if (Button7.Text == "暗くする")
                             Label1.ForeColor = Color.White;
                         else
                             Label1.ForeColor = Color.FromArgb(32, 32, 32);
@@ -878,38 +878,38 @@ namespace ObneTra
                 Label1.Text = Conversions.ToString(min).PadLeft(2, '0') + ":" + Conversions.ToString(sec).PadLeft(2, '0');
             }
 
-            if (Operators.CompareString(Label1.Text, ComboBox2.Text.PadLeft(5, '0'), false) == 0)
+            if (Label1.Text == ComboBox2.Text.PadLeft(5, '0'))
                 if (intSec >= 0)
                 {
                     PlaySound();
-                    if (Operators.CompareString(Button7.Text, "暗くする", false) == 0)
+                    if (Button7.Text == "暗くする")
                         Label1.ForeColor = Color.Orange;
                     else
                         Label1.ForeColor = Color.FromArgb(64, 32, 0);
                 }
 
-            if (Operators.CompareString(Label1.Text, ComboBox3.Text.PadLeft(5, '0'), false) == 0)
+            if (Label1.Text == ComboBox3.Text.PadLeft(5, '0'))
                 if (intSec >= 0)
                 {
                     PlaySound2();
-                    if (Operators.CompareString(Button7.Text, "暗くする", false) == 0)
+                    if (Button7.Text == "暗くする")
                         Label1.ForeColor = Color.Orange;
                     else
                         Label1.ForeColor = Color.FromArgb(64, 32, 0);
                 }
 
-            if (Operators.CompareString(Label1.Text, ComboBox5.Text.PadLeft(5, '0'), false) == 0)
+            if (Label1.Text == ComboBox5.Text.PadLeft(5, '0'))
                 if (intSec >= 0)
                 {
                     PlaySound3();
-                    if (Operators.CompareString(Button7.Text, "暗くする", false) == 0)
+                    if (Button7.Text == "暗くする")
                         Label1.ForeColor = Color.Orange;
                     else
                         Label1.ForeColor = Color.FromArgb(64, 32, 0);
                 }
 
-            if (Operators.CompareString(Label1.Text, "00:00", false) == 0)
-                if (Operators.CompareString(Button7.Text, "暗くする", false) == 0)
+            if (Label1.Text == "00:00")
+                if (Button7.Text == "暗くする")
                     Label1.ForeColor = Color.Red;
                 else
                     Label1.ForeColor = Color.FromArgb(64, 0, 0);
@@ -917,7 +917,7 @@ namespace ObneTra
 
         private void Button6_Click(object sender, EventArgs e)
         {
-            if (Operators.CompareString(Button6.Text, "画面最大化", false) == 0)
+            if (Button6.Text == "画面最大化")
             {
                 WindowState = FormWindowState.Maximized;
                 FormBorderStyle = FormBorderStyle.None;
@@ -934,7 +934,7 @@ namespace ObneTra
 
         private void Button7_Click(object sender, EventArgs e)
         {
-            if (Operators.CompareString(Button7.Text, "明るくする", false) == 0)
+            if (Button7.Text == "明るくする")
             {
                 if (Label1.ForeColor == Color.FromArgb(32, 32, 32))
                     Label1.ForeColor = Color.White;
