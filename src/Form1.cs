@@ -1,7 +1,6 @@
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using System;
-using System.CodeDom.Compiler;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
@@ -873,7 +872,7 @@ namespace ObneTra
             }
             else
             {
-                int min = (int)Math.Floor((double)(0 - intSec) / 60d);
+                int min = (int)Math.Floor((0 - intSec) / 60d);
                 int sec = (0 - intSec) % 60;
                 Label1.Text = Conversions.ToString(min).PadLeft(2, '0') + ":" + Conversions.ToString(sec).PadLeft(2, '0');
             }
@@ -928,7 +927,7 @@ namespace ObneTra
                 WindowState = FormWindowState.Normal;
                 FormBorderStyle = FormBorderStyle.Sizable;
                 Button6.Text = "画面最大化";
-                ComboBox4.Text = Conversions.ToString(150);
+                ComboBox4.Text = "150";
             }
         }
 
